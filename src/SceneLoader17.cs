@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class SceneLoader17 : MonoBehaviour
+{
+    /// <summary>
+    /// Loads the scene named "17" in single mode, replacing every open scene. It must be listed in
+    /// Build Settings.
+    /// </summary>
+    public void Scene2()
+    {
+        SceneManager.LoadScene("17");
+    }
+
+}

@@ -1,0 +1,153 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same seven-way pattern as bazoo3, keyed on "bazoo4". Flag levelN stores N-1, and the highest
+/// ticked flag wins.
+/// </summary>
+public class bazoo4 : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+
+
+
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+
+    
+    // Update is called once per frame
+    void Update()
+    {
+
+        if (level1)
+        {
+            PlayerPrefs.SetInt("bazoo4", 0);
+
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("bazoo4", 1);
+
+        }
+        if (level3)
+        {
+            PlayerPrefs.SetInt("bazoo4", 2);
+
+        }
+        if (level4)
+        {
+            PlayerPrefs.SetInt("bazoo4", 3);
+
+        }
+        if (level5)
+        {
+            PlayerPrefs.SetInt("bazoo4", 4);
+
+        }
+        if (level6)
+        {
+            PlayerPrefs.SetInt("bazoo4", 5);
+
+        }
+        if (level7)
+        {
+            PlayerPrefs.SetInt("bazoo4", 6);
+
+        }
+
+
+
+        // Each check passes its own target as the default. A missing key therefore matches every
+        // block, and theNPC6 ends up shown.
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 0)
+        {
+         
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        
+        if (PlayerPrefs.GetInt("bazoo4", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        
+        if (PlayerPrefs.GetInt("bazoo4", 2) == 2)
+        {
+            theNPC2.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC1.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("bazoo4", 3) == 3)
+        {
+            theNPC3.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("bazoo4", 4) == 4)
+        {
+            theNPC4.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("bazoo4", 5) == 5)
+        {
+            theNPC5.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        // Runs last, so it wins whenever the key is absent.
+        if (PlayerPrefs.GetInt("bazoo4", 6) == 6)
+        {
+            theNPC6.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+
+        }
+        
+    }
+}

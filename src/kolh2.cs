@@ -1,0 +1,61 @@
+using UnityEngine;
+
+/// <summary>
+/// Stores a variant index under the key "kolh2" and shows the matching object out of theNPC to
+/// theNPC6.
+/// </summary>
+public class kolh2 : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    void Update()
+    {
+        // If both flags are set, level2 is written last, so its value wins.
+        if (level1)
+        {
+            PlayerPrefs.SetInt("kolh2", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("kolh2", 1);
+        }
+        // An absent key reads as 0 here. The next check reads it as 1, and because that check runs
+        // later, its result is what stays active.
+        if (PlayerPrefs.GetInt("kolh2", 0) == 0)
+        {
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("kolh2", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Stores a variant index under the key "c4sa" and shows theNPC or theNPC1 to match.
+/// </summary>
+public class savec4 : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+    void Update()
+    {
+        // If both flags are set, level2 is written last, so its value wins.
+        if (level1)
+        {
+            PlayerPrefs.SetInt("c4sa", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("c4sa", 1);
+        }
+
+        // An absent key passes both checks because of their differing defaults. The second check
+        // runs last, so theNPC1 stays active.
+        if (PlayerPrefs.GetInt("c4sa", 0) == 0)
+        {
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("c4sa", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using UnityEngine;
+
+/// <summary>
+/// Inspector flags write an index to "kolahpp"; the saved index picks which of the first five
+/// objects shows.
+/// </summary>
+public class savekolahp : MonoBehaviour
+{
+    // By default its false
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+    
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    void Update()
+    {
+
+           // Checked in order each frame, so the highest set flag wins: level1 and level3 both set
+           // gives 2.
+           if (level1)
+        {
+           PlayerPrefs.SetInt("kolahpp", 0);
+        }
+
+           if (level2)
+        {
+           PlayerPrefs.SetInt("kolahpp", 1);
+        }
+
+        if (level3)
+        {
+           PlayerPrefs.SetInt("kolahpp", 2);
+        }
+        
+
+        if (level4)
+        {
+           PlayerPrefs.SetInt("kolahpp", 3);
+        }
+
+           if (level5)
+        {
+           PlayerPrefs.SetInt("kolahpp", 4);
+        }
+
+         // An unset key counts as 0 here.
+         if (PlayerPrefs.GetInt("kolahpp",0) == 0)
+        {
+          theNPC.SetActive(true);
+          theNPC1.SetActive(false);
+          theNPC2.SetActive(false);
+          theNPC3.SetActive(false);
+          theNPC4.SetActive(false);
+          theNPC5.SetActive(false);
+          theNPC6.SetActive(false);
+        }
+          // Each default matches its own test, so with no saved key every block runs; the last
+          // block runs last, so theNPC4 ends up shown.
+          if (PlayerPrefs.GetInt("kolahpp",1) == 1)
+        {
+          theNPC1.SetActive(true);
+          theNPC.SetActive(false);
+          theNPC2.SetActive(false);
+          theNPC3.SetActive(false);
+          theNPC4.SetActive(false);
+          theNPC5.SetActive(false);
+          theNPC6.SetActive(false);
+        }
+          if (PlayerPrefs.GetInt("kolahpp",2) == 2)
+        {
+          theNPC2.SetActive(true);
+          theNPC.SetActive(false);
+          theNPC1.SetActive(false);
+          theNPC3.SetActive(false);
+          theNPC4.SetActive(false);
+          theNPC5.SetActive(false);
+          theNPC6.SetActive(false);
+        }
+         if (PlayerPrefs.GetInt("kolahpp",3) == 3)
+        {
+          theNPC3.SetActive(true);
+          theNPC.SetActive(false);
+          theNPC1.SetActive(false);
+          theNPC2.SetActive(false);
+          theNPC4.SetActive(false);
+          theNPC5.SetActive(false);
+          theNPC6.SetActive(false);
+        }
+           if (PlayerPrefs.GetInt("kolahpp",4) == 4)
+        {
+          theNPC4.SetActive(true);
+          theNPC.SetActive(false);
+          theNPC1.SetActive(false);
+          theNPC2.SetActive(false);
+          theNPC3.SetActive(false);
+          theNPC5.SetActive(false);
+          theNPC6.SetActive(false);
+        }
+    }
+}
