@@ -56,7 +56,7 @@ public class PlayerStats : MonoBehaviour
 
 
 
-        while (currentExperience >= experiencePerLevel)
+        while (currentExperience >= experiencePerLevel && currentLevel < maxLevel)
 
         { 
             LevelUp();
