@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -31,15 +34,34 @@ public abstract class EngineTest
         return Add<Animator>(name);
     }
 
-    protected static GameObject Shown(string name)
+    /// <summary>The number, from 1, of the only object shown; 0 unless exactly one is.</summary>
+    protected static int Which(params GameObject[] objects)
     {
-        return new GameObject(name);
+        int[] shown = Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf).ToArray();
+        return shown.Length == 1 ? shown[0] + 1 : 0;
     }
 
     protected static void Frames(int count)
     {
         for (int i = 0; i < count; i++)
             Engine.RunFrame(Step);
+    }
+
+    /// <summary>What the action writes to standard output.</summary>
+    protected static string Output(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
     }
 
     /// <summary>Sets a private [SerializeField] field, as the Inspector does.</summary>
