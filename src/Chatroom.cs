@@ -1,9 +1,10 @@
+using System.Text.RegularExpressions;
 using TMPro;
 using UnityEngine;
 
 /// <summary>
 /// This is a keyword chat bot. Each check below compares the whole message against plain
-/// substrings, with no splitting into words.
+/// substrings, with no splitting into words; a few short words are matched only whole (\b).
 /// </summary>
 public class Chatroom : MonoBehaviour
 {
@@ -87,7 +88,7 @@ public class Chatroom : MonoBehaviour
         chatOutput.text = "";
 
 // Check if the message is a greeting
-        if (message.ToLower().Contains("سلام") || message.ToLower().Contains("hello") || message.ToLower().Contains("سلاااام"))
+        if (Regex.IsMatch(message, @"\bسلام\b") || message.ToLower().Contains("hello") || message.ToLower().Contains("سلاااام"))
 {
             // Select a random greeting message from the array
             int index = Random.Range(0, greetingMessages.Length);
@@ -156,10 +157,10 @@ public class Chatroom : MonoBehaviour
             return;
         }
 
-        // These keywords are only a few letters long and are matched as substrings. Any message
-        // containing one anywhere, even inside another word, stops here and skips every block
-        // below.
-        if (message.ToLower().Contains("آره") || message.ToLower().Contains("نه") || message.ToLower().Contains("اره") || message.ToLower().Contains("بله") || message.ToLower().Contains("خیر"))
+        // These keywords are only a few letters long and are matched as substrings, but for "نه",
+        // which is matched only as a whole word. Any message containing one stops here and skips
+        // every block below.
+        if (message.ToLower().Contains("آره") || Regex.IsMatch(message, @"\bنه\b") || message.ToLower().Contains("اره") || message.ToLower().Contains("بله") || message.ToLower().Contains("خیر"))
 {
             int index = Random.Range(0, arena.Length);
 
@@ -518,7 +519,7 @@ public class Chatroom : MonoBehaviour
             return;
         }
 
-        if (message.ToLower().Contains("بای") || message.ToLower().Contains("خدافز") || message.ToLower().Contains("خداحافظ") || message.ToLower().Contains("خدافظ"))
+        if (Regex.IsMatch(message, @"\bبای\b") || message.ToLower().Contains("خدافز") || message.ToLower().Contains("خداحافظ") || message.ToLower().Contains("خدافظ"))
         {
             int index = Random.Range(0, GoodbyeReplies.Length);
 

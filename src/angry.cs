@@ -16,7 +16,7 @@ public class angry : MonoBehaviour
     public int coinCount;
     void Start()
     {
-        coinCount = coinCount;
+        coinCount = PlayerPrefs.GetInt("angry", coinCount);
         PlayerPrefs.Save();
         UpdateCoinText();
        
@@ -49,7 +49,7 @@ public class angry : MonoBehaviour
     public void usecard(int coinsuse)
     {
         coinCount -= coinsuse;
-
+        PlayerPrefs.SetInt("angry", coinCount);
         PlayerPrefs.Save();
 
         UpdateCoinText();
@@ -58,7 +58,7 @@ public class angry : MonoBehaviour
     public void AddCoins(int coinsToAdd)
     {
         coinCount += coinsToAdd;
-
+        PlayerPrefs.SetInt("angry", coinCount);
         PlayerPrefs.Save();
 
         UpdateCoinText();

@@ -58,9 +58,7 @@ public class bazoo1 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        // The default 1 also matches a missing key. Running second, it leaves theNPC1 active on a
-        // fresh install.
-        if (PlayerPrefs.GetInt("bazooone", 1) == 1)
+        if (PlayerPrefs.GetInt("bazooone", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -72,8 +72,7 @@ public class bazoo3 : MonoBehaviour
 
 
 
-        // Every check below passes its own target as the default. With no saved key, all seven
-        // blocks match in turn and the last one, theNPC6, stays active.
+        // Every check below reads a missing key as 0, so theNPC shows when nothing is saved.
         if (PlayerPrefs.GetInt("bazoo3b", 0) == 0)
         {
          
@@ -86,7 +85,7 @@ public class bazoo3 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        if (PlayerPrefs.GetInt("bazoo3b", 1) == 1)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -97,7 +96,7 @@ public class bazoo3 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        if (PlayerPrefs.GetInt("bazoo3b", 2) == 2)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);
@@ -107,7 +106,7 @@ public class bazoo3 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo3b", 3) == 3)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC.SetActive(false);
@@ -117,7 +116,7 @@ public class bazoo3 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo3b", 4) == 4)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC.SetActive(false);
@@ -127,7 +126,7 @@ public class bazoo3 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo3b", 5) == 5)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC.SetActive(false);
@@ -137,8 +136,7 @@ public class bazoo3 : MonoBehaviour
             theNPC4.SetActive(false);
             theNPC6.SetActive(false);
         }
-        // Last check, so on a missing key it decides the final state.
-        if (PlayerPrefs.GetInt("bazoo3b", 6) == 6)
+        if (PlayerPrefs.GetInt("bazoo3b", 0) == 6)
         {
             theNPC6.SetActive(true);
             theNPC.SetActive(false);

@@ -71,8 +71,7 @@ public class bazoo4 : MonoBehaviour
 
 
 
-        // Each check passes its own target as the default. A missing key therefore matches every
-        // block, and theNPC6 ends up shown.
+        // Each check reads a missing key as 0, so theNPC shows when nothing is saved.
         if (PlayerPrefs.GetInt("bazoo4", 0) == 0)
         {
          
@@ -85,7 +84,7 @@ public class bazoo4 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        if (PlayerPrefs.GetInt("bazoo4", 1) == 1)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -96,7 +95,7 @@ public class bazoo4 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        if (PlayerPrefs.GetInt("bazoo4", 2) == 2)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);
@@ -106,7 +105,7 @@ public class bazoo4 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo4", 3) == 3)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC.SetActive(false);
@@ -116,7 +115,7 @@ public class bazoo4 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo4", 4) == 4)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC.SetActive(false);
@@ -126,7 +125,7 @@ public class bazoo4 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoo4", 5) == 5)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC.SetActive(false);
@@ -136,8 +135,7 @@ public class bazoo4 : MonoBehaviour
             theNPC4.SetActive(false);
             theNPC6.SetActive(false);
         }
-        // Runs last, so it wins whenever the key is absent.
-        if (PlayerPrefs.GetInt("bazoo4", 6) == 6)
+        if (PlayerPrefs.GetInt("bazoo4", 0) == 6)
         {
             theNPC6.SetActive(true);
             theNPC.SetActive(false);

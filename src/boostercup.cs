@@ -122,7 +122,7 @@ public class boostercup : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("boostcup", 1) == 1)
+            if (PlayerPrefs.GetInt("boostcup", 0) == 1)
 
             {
                 theNPC1.SetActive(true);
@@ -141,7 +141,7 @@ public class boostercup : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("boostcup", 2) == 2)
+            if (PlayerPrefs.GetInt("boostcup", 0) == 2)
 
             {
                 theNPC2.SetActive(true);
@@ -160,7 +160,7 @@ public class boostercup : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("boostcup", 3) == 3)
+            if (PlayerPrefs.GetInt("boostcup", 0) == 3)
 
             {
                 theNPC3.SetActive(true);
@@ -181,7 +181,7 @@ public class boostercup : MonoBehaviour
 
 
 
-            if (PlayerPrefs.GetInt("boostcup", 4) == 4)
+            if (PlayerPrefs.GetInt("boostcup", 0) == 4)
 
             {
                 theNPC4.SetActive(true);

@@ -58,9 +58,7 @@ public class face3 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        // The default 1 also matches a missing key, and this block runs second, so theNPC1 shows
-        // when nothing is saved.
-        if (PlayerPrefs.GetInt("face3", 1) == 1)
+        if (PlayerPrefs.GetInt("face3", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

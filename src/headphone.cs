@@ -122,7 +122,7 @@ public class headphone : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("headp", 1) == 1)
+            if (PlayerPrefs.GetInt("headp", 0) == 1)
 
             {
                 theNPC1.SetActive(true);
@@ -141,7 +141,7 @@ public class headphone : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("headp", 2) == 2)
+            if (PlayerPrefs.GetInt("headp", 0) == 2)
 
             {
                 theNPC2.SetActive(true);
@@ -160,7 +160,7 @@ public class headphone : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("headp", 3) == 3)
+            if (PlayerPrefs.GetInt("headp", 0) == 3)
 
             {
                 theNPC3.SetActive(true);
@@ -181,7 +181,7 @@ public class headphone : MonoBehaviour
 
 
 
-            if (PlayerPrefs.GetInt("headp", 4) == 4)
+            if (PlayerPrefs.GetInt("headp", 0) == 4)
 
             {
                 theNPC4.SetActive(true);

@@ -35,8 +35,7 @@ public class kolh2 : MonoBehaviour
         {
             PlayerPrefs.SetInt("kolh2", 1);
         }
-        // An absent key reads as 0 here. The next check reads it as 1, and because that check runs
-        // later, its result is what stays active.
+        // An absent key reads as 0, so theNPC shows when nothing is saved.
         if (PlayerPrefs.GetInt("kolh2", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -47,7 +46,7 @@ public class kolh2 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("kolh2", 1) == 1)
+        if (PlayerPrefs.GetInt("kolh2", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -122,7 +122,7 @@ public class langu : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("lang", 1) == 1)
+            if (PlayerPrefs.GetInt("lang", 0) == 1)
 
             {
                 theNPC1.SetActive(true);
@@ -141,7 +141,7 @@ public class langu : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("lang", 2) == 2)
+            if (PlayerPrefs.GetInt("lang", 0) == 2)
 
             {
                 theNPC2.SetActive(true);
@@ -160,7 +160,7 @@ public class langu : MonoBehaviour
 
             }
 
-            if (PlayerPrefs.GetInt("lang", 3) == 3)
+            if (PlayerPrefs.GetInt("lang", 0) == 3)
 
             {
                 theNPC3.SetActive(true);
@@ -181,7 +181,7 @@ public class langu : MonoBehaviour
 
 
 
-            if (PlayerPrefs.GetInt("lang", 4) == 4)
+            if (PlayerPrefs.GetInt("lang", 0) == 4)
 
             {
                 theNPC4.SetActive(true);

@@ -86,7 +86,7 @@ public class loda : MonoBehaviour
                 theNPC6.SetActive(false);
 
             }
-            if (PlayerPrefs.GetInt("da", 1) == 1)
+            if (PlayerPrefs.GetInt("da", 0) == 1)
 
             {
 
@@ -99,7 +99,7 @@ public class loda : MonoBehaviour
                 theNPC6.SetActive(false);
 
             }
-            if (PlayerPrefs.GetInt("da", 2) == 2)
+            if (PlayerPrefs.GetInt("da", 0) == 2)
 
             {
 
@@ -112,7 +112,7 @@ public class loda : MonoBehaviour
                 theNPC6.SetActive(false);
 
             }
-            if (PlayerPrefs.GetInt("da", 3) == 3)
+            if (PlayerPrefs.GetInt("da", 0) == 3)
 
             {
 
@@ -125,7 +125,7 @@ public class loda : MonoBehaviour
                 theNPC6.SetActive(false);
 
             }
-            if (PlayerPrefs.GetInt("da", 4) == 4)
+            if (PlayerPrefs.GetInt("da", 0) == 4)
 
             {
 

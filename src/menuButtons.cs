@@ -44,14 +44,14 @@ public class menuButtons : MonoBehaviour
                 SceneManager.LoadScene(level1);
             }
 
-        if (PlayerPrefs.GetInt("currentLevel", 1) == 1)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 1)
 
         {
 
             SceneManager.LoadScene(level2);
         }
 
-        if (PlayerPrefs.GetInt("currentLevel", 2) == 2)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 2)
 
         {
 
@@ -59,7 +59,7 @@ public class menuButtons : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("currentLevel", 3) == 3)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 3)
 
         {
 
@@ -67,7 +67,7 @@ public class menuButtons : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("currentLevel", 4) == 4)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 4)
 
         {
 
@@ -76,28 +76,28 @@ public class menuButtons : MonoBehaviour
 
 
 
-        if (PlayerPrefs.GetInt("currentLevel", 5) == 5)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 5)
 
         {
 
             SceneManager.LoadScene(level6);
         }
 
-        if (PlayerPrefs.GetInt("currentLevel", 6) == 6)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 6)
 
         {
 
             SceneManager.LoadScene(level7);
         }
 
-        if (PlayerPrefs.GetInt("currentLevel", 7) == 7)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 7)
 
         {
 
             SceneManager.LoadScene(level8);
         }
 
-        if (PlayerPrefs.GetInt("currentLevel", 8) == 8)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 8)
 
         {
 

@@ -19,23 +19,23 @@ public class randoma : MonoBehaviour
     int randNum = 0;
     public void open()
     {
-        // The integer upper bound is exclusive, so this yields 2 to 7. img must carry an Animator,
+        // The integer upper bound is exclusive, so this yields 1 to 7. img must carry an Animator,
         // or GetComponent returns null.
-        randNum = Random.Range(2, 8);
+        randNum = Random.Range(1, 8);
 
        
 
-        if (randNum == 2)
+        if (randNum == 1)
         {
             img.GetComponent<Animator>().Play(s1);
         }
 
-        if (randNum == 3)
+        if (randNum == 2)
         {
             img.GetComponent<Animator>().Play(s2);
         }
 
-        if (randNum == 4)
+        if (randNum == 3)
         {
             img.GetComponent<Animator>().Play(s3);
         }

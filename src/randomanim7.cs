@@ -19,9 +19,8 @@ public class randomanim7 : MonoBehaviour
 
     public void RandChestOpen()
     {
-        // The draw is 0 to 6. No branch matches 0, so one draw in seven plays nothing and leaves
-        // the current state running.
-        randNum = Random.Range(0, 7);
+        // The draw is 1 to 7, one branch each.
+        randNum = Random.Range(1, 8);
 
         if (randNum == 1)
         {

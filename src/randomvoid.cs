@@ -11,8 +11,7 @@ public class randomvoid : MonoBehaviour
 
     public void RandMoFraD()
     {
-        // The upper bound is exclusive, so the result is 1 to 4. Both 3 and 4 show i3, so i3 comes
-        // up half the time and i4 never.
+        // The upper bound is exclusive, so the result is 1 to 4.
         randNum = Random.Range(1, 5);
 
         if (randNum == 1)
@@ -41,10 +40,10 @@ public class randomvoid : MonoBehaviour
 
         if (randNum == 4)
         {
-            i3.SetActive(true);
+            i4.SetActive(true);
             i1.SetActive(false);
             i2.SetActive(false);
-            i4.SetActive(false);
+            i3.SetActive(false);
         }
         if (randNum == 5)
         {

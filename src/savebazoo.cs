@@ -56,8 +56,7 @@ public class savebazoo : MonoBehaviour
             PlayerPrefs.SetInt("bazoosigma", 6);
         }
 
-        // Each check passes its own index as the default. When the key is absent, every check
-        // passes, so the last block runs last and leaves theNPC6 active.
+        // Each check reads an absent key as 0, so theNPC shows when nothing is saved.
         if (PlayerPrefs.GetInt("bazoosigma", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -70,7 +69,7 @@ public class savebazoo : MonoBehaviour
         }
         // A later matching block overrides the activation done by an earlier one in the same
         // frame.
-        if (PlayerPrefs.GetInt("bazoosigma", 1) == 1)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -80,7 +79,7 @@ public class savebazoo : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoosigma", 2) == 2)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);
@@ -90,7 +89,7 @@ public class savebazoo : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoosigma", 3) == 3)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC.SetActive(false);
@@ -100,7 +99,7 @@ public class savebazoo : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoosigma", 4) == 4)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC.SetActive(false);
@@ -110,7 +109,7 @@ public class savebazoo : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoosigma", 5) == 5)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC.SetActive(false);
@@ -120,7 +119,7 @@ public class savebazoo : MonoBehaviour
             theNPC4.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("bazoosigma", 6) == 6)
+        if (PlayerPrefs.GetInt("bazoosigma", 0) == 6)
         {
             theNPC6.SetActive(true);
             theNPC.SetActive(false);

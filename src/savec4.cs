@@ -34,8 +34,7 @@ public class savec4 : MonoBehaviour
             PlayerPrefs.SetInt("c4sa", 1);
         }
 
-        // An absent key passes both checks because of their differing defaults. The second check
-        // runs last, so theNPC1 stays active.
+        // An absent key reads as 0 in both checks, so theNPC shows when nothing is saved.
         if (PlayerPrefs.GetInt("c4sa", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -46,7 +45,7 @@ public class savec4 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("c4sa", 1) == 1)
+        if (PlayerPrefs.GetInt("c4sa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

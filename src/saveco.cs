@@ -55,10 +55,8 @@ public class saveco : MonoBehaviour
 
         }
 
-        // With no saved key, this read falls back to 1 after the read above fell back to 0, so
-        // both blocks run and theNPC1 stays active. Values other than 0 or 1 change nothing, and
-        // theNPC2 to theNPC6 are only ever hidden.
-        if (PlayerPrefs.GetInt("comppp", 1) == 1)
+        // Values other than 0 or 1 change nothing, and theNPC2 to theNPC6 are only ever hidden.
+        if (PlayerPrefs.GetInt("comppp", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

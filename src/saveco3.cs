@@ -55,10 +55,8 @@ public class saveco3 : MonoBehaviour
 
         }
 
-        // With no saved key, this read falls back to 1 after the read above fell back to 0, so
-        // both blocks run and theNPC1 stays active. Values other than 0 or 1 leave visibility
-        // unchanged.
-        if (PlayerPrefs.GetInt("comppp3", 1) == 1)
+        // Values other than 0 or 1 leave visibility unchanged.
+        if (PlayerPrefs.GetInt("comppp3", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

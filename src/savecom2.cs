@@ -59,9 +59,7 @@ public class savecom2 : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        // This check uses default 1, so a missing key also counts as 1. When the key is absent,
-        // this block runs after the one above and theNPC1 wins.
-        if (PlayerPrefs.GetInt("comppp2", 1) == 1)
+        if (PlayerPrefs.GetInt("comppp2", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

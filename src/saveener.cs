@@ -65,9 +65,7 @@ public class saveener : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          // Each default matches its own test, so an unset key also passes every later test; the
-          // last block runs last, so theNPC4 ends up shown.
-          if (PlayerPrefs.GetInt("enersave",1) == 1)
+          if (PlayerPrefs.GetInt("enersave",0) == 1)
         {
           theNPC1.SetActive(true);
           theNPC.SetActive(false);
@@ -77,7 +75,7 @@ public class saveener : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          if (PlayerPrefs.GetInt("enersave",2) == 2)
+          if (PlayerPrefs.GetInt("enersave",0) == 2)
         {
           theNPC2.SetActive(true);
           theNPC.SetActive(false);
@@ -87,7 +85,7 @@ public class saveener : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-         if (PlayerPrefs.GetInt("enersave",3) == 3)
+         if (PlayerPrefs.GetInt("enersave",0) == 3)
         {
           theNPC3.SetActive(true);
           theNPC.SetActive(false);
@@ -97,7 +95,7 @@ public class saveener : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-           if (PlayerPrefs.GetInt("enersave",4) == 4)
+           if (PlayerPrefs.GetInt("enersave",0) == 4)
         {
           theNPC4.SetActive(true);
           theNPC.SetActive(false);

@@ -59,9 +59,7 @@ public class savefirst : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        // The default 1 also matches a missing key. With no saved value this block runs second, so
-        // theNPC1 ends up active.
-        if (PlayerPrefs.GetInt("firstload", 1) == 1)
+        if (PlayerPrefs.GetInt("firstload", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

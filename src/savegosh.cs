@@ -57,9 +57,7 @@ public class savegosh : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          // Each default matches its own test, so with no saved key all blocks run and theNPC2
-          // ends up shown.
-          if (PlayerPrefs.GetInt("goshsave",1) == 1)
+          if (PlayerPrefs.GetInt("goshsave",0) == 1)
         {
           theNPC1.SetActive(true);
           theNPC.SetActive(false);
@@ -69,7 +67,7 @@ public class savegosh : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          if (PlayerPrefs.GetInt("goshsave",2) == 2)
+          if (PlayerPrefs.GetInt("goshsave",0) == 2)
         {
           theNPC2.SetActive(true);
           theNPC.SetActive(false);

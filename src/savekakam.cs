@@ -48,9 +48,8 @@ public class savekakam : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          // With the key unset both tests pass, so theNPC1 ends up shown. A saved value other than
-          // 0 or 1 changes nothing.
-          if (PlayerPrefs.GetInt("kakamoh",1) == 1)
+          // A saved value other than 0 or 1 changes nothing.
+          if (PlayerPrefs.GetInt("kakamoh",0) == 1)
         {
           theNPC1.SetActive(true);
           theNPC.SetActive(false);

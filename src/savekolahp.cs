@@ -67,9 +67,7 @@ public class savekolahp : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          // Each default matches its own test, so with no saved key every block runs; the last
-          // block runs last, so theNPC4 ends up shown.
-          if (PlayerPrefs.GetInt("kolahpp",1) == 1)
+          if (PlayerPrefs.GetInt("kolahpp",0) == 1)
         {
           theNPC1.SetActive(true);
           theNPC.SetActive(false);
@@ -79,7 +77,7 @@ public class savekolahp : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-          if (PlayerPrefs.GetInt("kolahpp",2) == 2)
+          if (PlayerPrefs.GetInt("kolahpp",0) == 2)
         {
           theNPC2.SetActive(true);
           theNPC.SetActive(false);
@@ -89,7 +87,7 @@ public class savekolahp : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-         if (PlayerPrefs.GetInt("kolahpp",3) == 3)
+         if (PlayerPrefs.GetInt("kolahpp",0) == 3)
         {
           theNPC3.SetActive(true);
           theNPC.SetActive(false);
@@ -99,7 +97,7 @@ public class savekolahp : MonoBehaviour
           theNPC5.SetActive(false);
           theNPC6.SetActive(false);
         }
-           if (PlayerPrefs.GetInt("kolahpp",4) == 4)
+           if (PlayerPrefs.GetInt("kolahpp",0) == 4)
         {
           theNPC4.SetActive(true);
           theNPC.SetActive(false);

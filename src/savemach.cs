@@ -69,9 +69,7 @@ public class savemach : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        // Defaults differ per check. With no saved key, the value-1, value-2 and value-3 blocks
-        // all match in turn, so theNPC through theNPC3 end up active.
-        if (PlayerPrefs.GetInt("matchc", 1) == 1)
+        if (PlayerPrefs.GetInt("matchc", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(true);
@@ -82,7 +80,7 @@ public class savemach : MonoBehaviour
             theNPC6.SetActive(false);
         }
         
-        if (PlayerPrefs.GetInt("matchc", 2) == 2)
+        if (PlayerPrefs.GetInt("matchc", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(true);
@@ -92,9 +90,7 @@ public class savemach : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        // Runs after the value-2 block, so it also sets theNPC3; the three objects before it stay
-        // on.
-        if (PlayerPrefs.GetInt("matchc", 3) == 3)
+        if (PlayerPrefs.GetInt("matchc", 0) == 3)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(true);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -12,12 +13,13 @@ public class AnimationTests : EngineTest
         randomvoid pick = Add<randomvoid>();
         GameObject[] items = { new GameObject("I1"), new GameObject("I2"), new GameObject("I3"), new GameObject("I4") };
         pick.i1 = items[0]; pick.i2 = items[1]; pick.i3 = items[2]; pick.i4 = items[3];
+        var shown = new HashSet<int>();
         for (int i = 0; i < Draws; i++)
         {
             pick.RandMoFraD();
-            // Draws 3 and 4 both show i3, so i4 is never shown.
-            Assert.Contains(Which(items), new[] { 1, 2, 3 });
+            shown.Add(Which(items));
         }
+        Assert.Equivalent(new[] { 1, 2, 3, 4 }, shown, strict: true);
     }
 
     [Fact]
@@ -34,6 +36,12 @@ public class AnimationTests : EngineTest
         randtrigg trigger = Add<randtrigg>();
         trigger.img = animator.gameObject;
         trigger.s1 = "t1"; trigger.s2 = "t2"; trigger.s3 = "t3"; trigger.s4 = "t4";
+        Animator states = Animated("States");
+        randoma seven = Add<randoma>();
+        seven.img = states.gameObject;
+        seven.s1 = "s1"; seven.s2 = "s2"; seven.s3 = "s3"; seven.s4 = "s4"; seven.s5 = "s5"; seven.s6 = "s6"; seven.s7 = "s7";
+        var chestStates = new HashSet<string>();
+        var sevenStates = new HashSet<string>();
 
         for (int i = 0; i < Draws; i++)
         {
@@ -42,10 +50,13 @@ public class AnimationTests : EngineTest
             Assert.Contains(animator.playedState, new[] { "s1", "s2" });
             animator.playedState = null;
             chest.RandChestOpen();
-            // Draw 0 matches no branch and plays nothing; seven is never drawn.
-            Assert.Contains(animator.playedState, new[] { null, "one", "two", "three", "four", "five", "six" });
+            chestStates.Add(animator.playedState);
             trigger.RandTrigg();
+            seven.open();
+            sevenStates.Add(states.playedState);
         }
+        Assert.Equivalent(new[] { "one", "two", "three", "four", "five", "six", "seven" }, chestStates, strict: true);
+        Assert.Equivalent(new[] { "s1", "s2", "s3", "s4", "s5", "s6", "s7" }, sevenStates, strict: true);
         Assert.Equal(Draws, animator.triggers.Count);
         Assert.All(animator.triggers, t => Assert.Contains(t, new[] { "t1", "t2", "t3", "t4" }));
     }
@@ -62,8 +73,7 @@ public class AnimationTests : EngineTest
         Assert.Equal(1, items.Count(i => i.activeSelf));
         for (int i = 0; i < Draws; i++)
             pick.rand();
-        // Draw 5 shows i4, and 6 is never drawn, so i5 stays hidden while the others stay shown.
-        Assert.Equal(new[] { true, true, true, true, false }, items.Select(i => i.activeSelf));
+        Assert.All(items, item => Assert.True(item.activeSelf));
     }
 
     [Fact]

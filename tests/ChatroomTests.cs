@@ -37,13 +37,22 @@ public class ChatroomTests : EngineTest
     [Fact]
     public void TheFirstMatchingBlockAnswers()
     {
-        // "سلامتی" holds "سلام", so the greeting above answers it.
-        Assert.Equal("greetingMessages", Reply("سلامتی"));
         // A name from both politician and game blocks gets the earlier one.
         Assert.Equal("PoliticianReplies", Reply("مهسا امینی"));
-        // The short "نه" matches inside a longer word.
-        Assert.Equal("arena", Reply("خونه"));
+        // "خیر" matches inside a longer word.
+        Assert.Equal("arena", Reply("تاخیر"));
         Assert.Equal("WhereReplies", Reply("کجا"));
+    }
+
+    [Fact]
+    public void ShortWordsMatchOnlyWhole()
+    {
+        Assert.Equal("salamati", Reply("سلامتی"));
+        Assert.Equal("arena", Reply("نه!"));
+        Assert.Equal("PoliticianReplies", Reply("خامنه ای"));
+        Assert.Equal("shoar", Reply("امسال سال خونه"));
+        Assert.Equal("GoodbyeReplies", Reply("بای"));
+        Assert.Equal("errorMessages", Reply("باید"));
     }
 
     [Fact]

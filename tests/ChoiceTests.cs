@@ -36,15 +36,21 @@ public class ChoiceTests : EngineTest
     }
 
     [Fact]
-    public void WithNothingSavedTheLastMatchingBlockWins()
+    public void WithNothingSavedTheFirstObjectShows()
     {
-        var (_, twoWay) = Choice<bazoo1>();
-        var (_, sevenWay) = Choice<savebazoo>();
-        var (_, zeroDefault) = Choice<savelak>();
+        GameObject[][] choices =
+        {
+            Choice<bazoo1>().npcs, Choice<bazoo2>().npcs, Choice<bazoo3>().npcs, Choice<bazoo4>().npcs,
+            Choice<boostercup>().npcs, Choice<face2>().npcs, Choice<face3>().npcs, Choice<face4>().npcs,
+            Choice<face5>().npcs, Choice<headphone>().npcs, Choice<kolh2>().npcs, Choice<langu>().npcs,
+            Choice<savebazoo>().npcs, Choice<savec1>().npcs, Choice<savec2>().npcs, Choice<savec3>().npcs,
+            Choice<savec4>().npcs, Choice<savec5>().npcs, Choice<saveco>().npcs, Choice<saveco3>().npcs,
+            Choice<savecom2>().npcs, Choice<saveener>().npcs, Choice<savefirst>().npcs, Choice<savegosh>().npcs,
+            Choice<savekakam>().npcs, Choice<saveko2>().npcs, Choice<saveko3>().npcs, Choice<saveko4>().npcs,
+            Choice<savekolahp>().npcs, Choice<savemach>().npcs, Choice<savelak>().npcs,
+        };
         Frames(1);
-        Assert.Equal(2, Which(twoWay));
-        Assert.Equal(7, Which(sevenWay));
-        Assert.Equal(1, Which(zeroDefault));
+        Assert.Equal(Enumerable.Repeat(1, choices.Length), choices.Select(npcs => Which(npcs)));
     }
 
     [Fact]
@@ -62,8 +68,10 @@ public class ChoiceTests : EngineTest
     public void SavemachShowsAGrowingSet()
     {
         var (mach, npcs) = Choice<savemach>();
+        mach.level4 = true;
         Frames(1);
         Assert.Equal(new[] { true, true, true, true, false, false, false }, Active(npcs));
+        mach.level4 = false;
         mach.level2 = true;
         Frames(1);
         Assert.Equal(new[] { true, true, false, false, false, false, false }, Active(npcs));
@@ -114,7 +122,7 @@ public class ChoiceTests : EngineTest
         Frames(1);
         Assert.Equal(1, Which(twoWay));
         Assert.True(either[0].activeSelf);
-        Assert.Equal(5, Which(da));
+        Assert.Equal(1, Which(da));
         Assert.Equal(1, Which(los));
 
         PlayerPrefs.SetInt("mainsaver", 6);

@@ -139,12 +139,12 @@ public class CounterTests : EngineTest
         Frames(1);
         Assert.True(!gems.card1.activeSelf && gems.card1b.activeSelf && gems.taslim.activeSelf);
 
+        PlayerPrefs.SetInt("angry", 9);
         angry anger = Add<angry>();
         anger.coinText = Add<Text>("Anger");
         anger.card1 = new GameObject("Card"); anger.card1b = new GameObject("NoCard");
         anger.an = Animated("Angry").gameObject;
         anger.play = "rage";
-        anger.AddCoins(9);
         Frames(1);
         Assert.True(!anger.card1.activeSelf && anger.card1b.activeSelf);
         Assert.Null(anger.an.GetComponent<Animator>().playedState);
@@ -153,5 +153,6 @@ public class CounterTests : EngineTest
         Assert.True(anger.card1.activeSelf && !anger.card1b.activeSelf);
         Assert.Equal("rage", anger.an.GetComponent<Animator>().playedState);
         Assert.Equal("10", anger.coinText.text);
+        Assert.Equal(10, PlayerPrefs.GetInt("angry", 0));
     }
 }

@@ -42,7 +42,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void SaveLevelKeepsTheHighestFlagAndContinueWithNothingSavedTakesTheLastLevel()
+    public void SaveLevelKeepsTheHighestFlagAndContinueWithNothingSavedTakesTheFirstLevel()
     {
         savelevel save = Add<savelevel>();
         save.level2 = true;
@@ -50,10 +50,9 @@ public class MenuTests : EngineTest
         Frames(1);
         Assert.Equal(6, PlayerPrefs.GetInt("currentLevel", 0));
 
-        // Each check passes its own number as the default, so with nothing saved all match.
         PlayerPrefs.DeleteAll();
         Menu().continueGame();
-        Assert.Equal("L9", SceneManager.GetActiveScene().name);
+        Assert.Equal("L1", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
