@@ -18,7 +18,7 @@ public class hp : MonoBehaviour
 
     private int coinCount;
 
-    private int randam;
+    private int randNum;
 
     void Start()
     {
@@ -57,30 +57,30 @@ public class hp : MonoBehaviour
     }
 
     /// <summary>
-    /// The integer Random.Range excludes its upper bound, so randam is 1 to 4 here. Damage is 18,
+    /// The integer Random.Range excludes its upper bound, so randNum is 1 to 4 here. Damage is 18,
     /// 16, 14 or 12.
     /// </summary>
     public void randomhpenemysabz()
     {
-        randam = Random.Range(1, 5);
+        randNum = Random.Range(1, 5);
 
-        if (randam == 1)
+        if (randNum == 1)
         {
             coinCount -= 18;
         }
-        if (randam == 2)
+        if (randNum == 2)
         {
             coinCount -= 16;
         }
-        if (randam == 3)
+        if (randNum == 3)
         {
             coinCount -= 14;
         }
-        if (randam == 4)
+        if (randNum == 4)
         {
             coinCount -= 12;
         }
-        if (randam == 5)
+        if (randNum == 5)
         {
             coinCount -= 15;
         }
@@ -97,25 +97,25 @@ public class hp : MonoBehaviour
     /// </summary>
     public void randomsabz2enemy()
     {
-        randam = Random.Range(1, 5);
+        randNum = Random.Range(1, 5);
 
-        if (randam == 1)
+        if (randNum == 1)
         {
             coinCount -= 20;
         }
-        if (randam == 2)
+        if (randNum == 2)
         {
             coinCount -= 18;
         }
-        if (randam == 3)
+        if (randNum == 3)
         {
             coinCount -= 16;
         }
-        if (randam == 4)
+        if (randNum == 4)
         {
             coinCount -= 14;
         }
-        if (randam == 5)
+        if (randNum == 5)
         {
             coinCount -= 17;
         }
@@ -132,25 +132,25 @@ public class hp : MonoBehaviour
     /// </summary>
     public void randomsabz3enemy()
     {
-        randam = Random.Range(1, 5);
+        randNum = Random.Range(1, 5);
 
-        if (randam == 1)
+        if (randNum == 1)
         {
             coinCount -= 22;
         }
-        if (randam == 2)
+        if (randNum == 2)
         {
             coinCount -= 19;
         }
-        if (randam == 3)
+        if (randNum == 3)
         {
             coinCount -= 18;
         }
-        if (randam == 4)
+        if (randNum == 4)
         {
             coinCount -= 16;
         }
-        if (randam == 5)
+        if (randNum == 5)
         {
             coinCount -= 18;
         }

@@ -18,7 +18,6 @@ public class hptwo : MonoBehaviour
 
     private int coinCount;
 
-    private int randam;
     private int randNum;
 
     void Start()
@@ -129,25 +128,25 @@ public class hptwo : MonoBehaviour
     /// </summary>
     public void randomhpTwo()
     {
-        randam = Random.Range(1, 5);
+        randNum = Random.Range(1, 5);
 
-        if (randam == 1)
+        if (randNum == 1)
         {
             coinCount -= 18;
         }
-        if (randam == 2)
+        if (randNum == 2)
         {
             coinCount -= 16;
         }
-        if (randam == 3)
+        if (randNum == 3)
         {
             coinCount -= 14;
         }
-        if (randam == 4)
+        if (randNum == 4)
         {
             coinCount -= 12;
         }
-        if (randam == 5)
+        if (randNum == 5)
         {
             coinCount -= 15;
         }
@@ -164,25 +163,25 @@ public class hptwo : MonoBehaviour
     /// </summary>
     public void randomsabz3Two()
     {
-        randam = Random.Range(1, 5);
+        randNum = Random.Range(1, 5);
 
-        if (randam == 1)
+        if (randNum == 1)
         {
             coinCount -= 22;
         }
-        if (randam == 2)
+        if (randNum == 2)
         {
             coinCount -= 19;
         }
-        if (randam == 3)
+        if (randNum == 3)
         {
             coinCount -= 18;
         }
-        if (randam == 4)
+        if (randNum == 4)
         {
             coinCount -= 16;
         }
-        if (randam == 5)
+        if (randNum == 5)
         {
             coinCount -= 18;
         }
