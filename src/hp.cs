@@ -84,10 +84,6 @@ public class hp : MonoBehaviour
         {
             coinCount -= 15;
         }
-        else
-        {
-            coinCount = coinCount;
-        }
 
         UpdateCoinText();
     }
@@ -119,10 +115,6 @@ public class hp : MonoBehaviour
         {
             coinCount -= 17;
         }
-        else
-        {
-            coinCount = coinCount;
-        }
 
         UpdateCoinText();
     }
@@ -153,10 +145,6 @@ public class hp : MonoBehaviour
         if (randNum == 5)
         {
             coinCount -= 18;
-        }
-        else
-        {
-            coinCount = coinCount;
         }
 
         UpdateCoinText();

@@ -150,10 +150,6 @@ public class hptwo : MonoBehaviour
         {
             coinCount -= 15;
         }
-        else
-        {
-            coinCount = coinCount;
-        }
 
         UpdateCoinText();
     }
@@ -184,10 +180,6 @@ public class hptwo : MonoBehaviour
         if (randNum == 5)
         {
             coinCount -= 18;
-        }
-        else
-        {
-            coinCount = coinCount;
         }
 
         UpdateCoinText();
