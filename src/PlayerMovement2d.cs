@@ -102,11 +102,11 @@ public class PlayerMovement2d : MonoBehaviour
         PlayerPrefs.Save();
     }
     
-    public void Level2 (float bumber)
+    public void Level2 (float newSpeed)
     {
 
         // Writing the key is what makes the new speed stick, since Update rereads it.
-        speed = bumber;
+        speed = newSpeed;
 
           PlayerPrefs.SetFloat(SpeedPrefsKey, speed);
 
