@@ -28,11 +28,6 @@ public class PlayerMovement2d : MonoBehaviour
     /// </summary>
     void Update()
     {
-   // Load the player's speed from PlayerPrefs
-        if (PlayerPrefs.HasKey(SpeedPrefsKey))
-        {
-            speed = PlayerPrefs.GetFloat(SpeedPrefsKey);
-        }
       // Check if the speed is stored in PlayerPrefs
         if (PlayerPrefs.HasKey(SpeedPrefsKey))
         {
